@@ -53,7 +53,7 @@ namespace DalriRix
             string myvpncredentialfromlocal = Properties.Settings.Default.vpnpassword;
             if (myvpncredentialfromlocal != null && myvpncredentialfromlocal.Length >= 1)
             {
-                myVPNpassword = StringCipher.Decrypt(myvpncredentialfromlocal, "");
+                myVPNpassword = StringCipher.Decrypt(myvpncredentialfromlocal, "CREDENTIAL_PASSPHRASE_PLACEHOLDER");
 
                 if (myVPNpassword != null && myVPNusername != null)
                 {
