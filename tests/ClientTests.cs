@@ -11,7 +11,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts the client as Program does, on its own UI thread, from a fresh install.
+// Each test starts the client as Program does, with fresh user settings.
 public class ClientTests : IDisposable
 {
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -127,7 +127,7 @@ public class ClientTests : IDisposable
         Click("metroButtonConnect_Click");
         Form signIn = WaitFor(() => On(() => Application.OpenForms.OfType<SignInForm>().FirstOrDefault()));
         On(() => { signIn.Close(); return 0; });
-        WaitFor(() => TextOf("metroButtonConnect") != null && On(() => Get<Control>("metroButtonConnect").Enabled));
+        WaitFor(() => On(() => Get<Control>("metroButtonConnect").Enabled));
 
         On(() => Get<TabControl>("metroTabControl1").SelectedIndex = 2);
         Assert.Equal("L2TP", TextOf("mCBVPNType"));

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace DotRas
 {
-    public enum RasVpnStrategy { Default, PptpOnly, PptpFirst, L2tpOnly, L2tpFirst }
+    public enum RasVpnStrategy { Default, PptpFirst }
     public enum RasDeviceType { Vpn }
     public enum RasPhoneBookType { User }
     public enum RasPreSharedKey { Client }
@@ -39,14 +39,13 @@ namespace DotRas
     public class RasEntry
     {
         public string Name { get; private set; }
-        public string PhoneNumber { get; private set; }
         public RasDevice Device { get; set; }
         public RasVpnStrategy VpnStrategy { get; set; }
         public RasEntryOptions Options { get; } = new RasEntryOptions();
 
         public static RasEntry CreateVpnEntry(string name, string serverAddress, RasVpnStrategy strategy, RasDevice device)
         {
-            return new RasEntry { Name = name, PhoneNumber = serverAddress, VpnStrategy = strategy, Device = device };
+            return new RasEntry { Name = name, VpnStrategy = strategy, Device = device };
         }
 
         // The phone book holds the entry itself, so an update succeeds while the entry is in it.
