@@ -21,7 +21,7 @@ namespace AccountService
         }
 
         // Listens for proxied requests to any host on the port and answers them in the background.
-        public static HttpListener Start(int port)
+        public static void Start(int port)
         {
             string[][] users = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt"))
                 .Where(line => !line.StartsWith("#")).Select(line => line.Split(' ')).ToArray();
@@ -36,7 +36,6 @@ namespace AccountService
                 Answer(context, users);
             };
             listener.BeginGetContext(serve, null);
-            return listener;
         }
 
         static void Answer(HttpListenerContext context, string[][] users)
