@@ -88,11 +88,11 @@ namespace DalriRix
             else
             {
                 string url = "http://service.example/api/usertraffic/?";
-                url = url + "username=" + myVPNusername;
+                url = url + "username=" + Uri.EscapeDataString(myVPNusername);
                 Uri geturl = new System.Uri(url);
-                HttpClient httpClient = new HttpClient();
-
-                string usertrafficString = await new HttpClient().GetStringAsync(geturl);
+                string usertrafficString;
+                using (HttpClient httpClient = new HttpClient())
+                    usertrafficString = await httpClient.GetStringAsync(geturl);
                 dynamic deserialized = JsonConvert.DeserializeObject(usertrafficString);
                 float.TryParse(deserialized as string, out usertraffic);
                 return usertraffic;
@@ -107,11 +107,11 @@ namespace DalriRix
                 try
                 {
                     string url = "http://service.example/api/uservpnplan/?";
-                    url = url + "username=" + myVPNusername;
+                    url = url + "username=" + Uri.EscapeDataString(myVPNusername);
                     Uri geturl = new System.Uri(url);
-                    HttpClient httpClient = new HttpClient();
-
-                    string uservpnplanjson = await new HttpClient().GetStringAsync(geturl);
+                    string uservpnplanjson;
+                    using (HttpClient httpClient = new HttpClient())
+                        uservpnplanjson = await httpClient.GetStringAsync(geturl);
                     uservpnplan myuservpnplan = JsonConvert.DeserializeObject<uservpnplan>(uservpnplanjson);
                     return myuservpnplan;
                 }
@@ -132,9 +132,16 @@ namespace DalriRix
                 url = url + "username=" + Uri.EscapeDataString(myVPNusername) + "&password=" + Uri.EscapeDataString(myVPNpassword);
                 Uri geturl = new System.Uri(url);
                 bool serverdata = false;
-                string usertrafficString = await new HttpClient().GetStringAsync(geturl);
-
-                serverdata = bool.Parse(usertrafficString);
+                // A service that can't be reached or doesn't answer true or false refuses the account
+                try
+                {
+                    using (HttpClient httpClient = new HttpClient())
+                        serverdata = bool.Parse(await httpClient.GetStringAsync(geturl));
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
                 if (serverdata == true)
                     allowconnect = serverdata;
                 return serverdata;
@@ -287,7 +294,10 @@ namespace DalriRix
                 await UpdateUsage();
             }
             else
+            {
                 metroButtonConnect.Enabled = true;
+                connectToolStripMenuItem.Enabled = true;
+            }
         }
 
         private void MiniToTray()
@@ -619,7 +629,10 @@ namespace DalriRix
                 await UpdateUsage();
             }
             else
+            {
                 metroButtonConnect.Enabled = true;
+                connectToolStripMenuItem.Enabled = true;
+            }
         }
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)

@@ -24,7 +24,6 @@ public class ClientTests : IDisposable
     static ClientTests()
     {
         AccountService.Program.Start(8632);
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8632");
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         Thread ui = new Thread(() =>
         {
@@ -41,6 +40,7 @@ public class ClientTests : IDisposable
 
     public ClientTests()
     {
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8632");
         foreach (string name in new[] { "vpnusername", "vpnpassword", "vpntype" }) Settings[name] = null;
         Settings.Save();
         ended.Reset();
@@ -165,6 +165,15 @@ public class ClientTests : IDisposable
     [Fact]
     public void ConnectAsksToSignInThenDialsToConnected()
     {
+        // With the service out of reach, the check fails as a refusal: the dialog opens and Connect comes back.
+        SaveAccount("bob", "wrong");
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8633");
+        Click("metroButtonConnect_Click");
+        Form unreachable = WaitFor(() => On(() => Application.OpenForms.OfType<SignInForm>().FirstOrDefault()));
+        On(() => { unreachable.Close(); return 0; });
+        WaitFor(() => On(() => Get<Control>("metroButtonConnect").Enabled));
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8632");
+
         Click("metroButtonConnect_Click");
         SignIn(WaitFor(() => On(() => Application.OpenForms.OfType<SignInForm>().FirstOrDefault())), "bob", "bob-pass");
         var states = new System.Collections.Generic.HashSet<string>();
