@@ -660,6 +660,8 @@ namespace DalriRix
                 Properties.Settings.Default.Save();
 
                 rasPhoneBook1.Open(true);
+                if (!IsVPNEntryExisted(EntryName))
+                    CreateVPNEntry(EntryName);
                 RasEntry myVPNEntry = rasPhoneBook1.Entries[EntryName];
                 if (selectedvpntype == "L2TP")
                 {

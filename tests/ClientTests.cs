@@ -124,11 +124,8 @@ public class ClientTests : IDisposable
     [Fact]
     public void VpnTypeShowsL2tpThenSwitchesTheEntryToPptp()
     {
-        Click("metroButtonConnect_Click");
-        Form signIn = WaitFor(() => On(() => Application.OpenForms.OfType<SignInForm>().FirstOrDefault()));
-        On(() => { signIn.Close(); return 0; });
-        WaitFor(() => On(() => Get<Control>("metroButtonConnect").Enabled));
-
+        // Before any Connect the entry doesn't exist yet: Ok creates it.
+        new DotRas.RasPhoneBook(new Container()).Entries.Remove(Form1.EntryName);
         On(() => Get<TabControl>("metroTabControl1").SelectedIndex = 2);
         Assert.Equal("L2TP", TextOf("mCBVPNType"));
         On(() => Get<ComboBox>("mCBVPNType").SelectedIndex = 1);
