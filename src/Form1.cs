@@ -226,8 +226,8 @@ namespace DalriRix
 
         private bool IsVPNPasswordExisted()
         {
-            string myvpnusername = Properties.Settings.Default.vpnpassword;
-            if (myvpnusername != null && myvpnusername.Length > 0) return true;
+            string myvpnpassword = Properties.Settings.Default.vpnpassword;
+            if (myvpnpassword != null && myvpnpassword.Length > 0) return true;
 
             else return false;
         }
