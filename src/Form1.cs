@@ -341,11 +341,9 @@ namespace DalriRix
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult dr;
             if (currentVPNConnectionStatus == "Connected")
             {
-                dr = MessageBox.Show("Do you want to stop your current VPN connection as well?", "Close your current VPN connection", System.Windows.Forms.MessageBoxButtons.YesNo);
-                if (dr == DialogResult.Yes)
+                if (MessageBox.Show("Do you want to stop your current VPN connection as well?", "Close your current VPN connection", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     DisconnectVPN();
 
@@ -380,12 +378,10 @@ namespace DalriRix
             allowconnect = false;
 
             // check if vpn entry is existed
-            bool VPNEntryExisted = IsVPNEntryExisted(EntryName);
-
             // if existed, do nothing
             // if not existed, create vpn entry
 
-            if (!VPNEntryExisted)
+            if (!IsVPNEntryExisted(EntryName))
             {
                 CreateVPNEntry(EntryName);
             }
@@ -410,8 +406,7 @@ namespace DalriRix
             if (allowconnect)
             {
                 mProgressSpinnerConnection.Visible = true;
-                bool myvpnconnectionresult = DialVPNEntry(EntryName, myVPNusername, myVPNpassword);
-                return myvpnconnectionresult;
+                return DialVPNEntry(EntryName, myVPNusername, myVPNpassword);
             }
             else
                 return false;
@@ -497,7 +492,6 @@ namespace DalriRix
             //  if connected disable connect button
             //  if disconnected disable disconnect button
             // store the vpn connection handle for further watching
-            RasConnection existingConnection = null;
             ReadOnlyCollection<RasConnection> updatedConnections = RasConnection.GetActiveConnections();
             RasHandle rashandle = null;
             RasConnectionStatus updatedStatus = null;
@@ -507,7 +501,6 @@ namespace DalriRix
 
                 if (connected.EntryName == vpnname)
                 {
-                    existingConnection = connected;
                     updatedStatus = connected.GetConnectionStatus();
                     rashandle = connected.Handle;
 
@@ -576,9 +569,7 @@ namespace DalriRix
                         mlTraffic.Visible = true;
                 }
 
-                int truncatedvpnusage=Convert.ToInt32(myuservpnplan.MaxTraffic);
-
-                mLUsage.Text = "Available Usage (GB): " + truncatedvpnusage.ToString();
+                mLUsage.Text = "Available Usage (GB): " + Convert.ToInt32(myuservpnplan.MaxTraffic).ToString();
                 mLused.Text = "Used (GB): " + myuservpnplan.currentTraffic.ToString();
                 return true;
             }
@@ -665,14 +656,12 @@ namespace DalriRix
                 RasEntry myVPNEntry = rasPhoneBook1.Entries[EntryName];
                 if (selectedvpntype == "L2TP")
                 {
-                    bool result = SwitchtoL2TP(myVPNEntry);
-                    if (result)
+                    if (SwitchtoL2TP(myVPNEntry))
                         MessageBox.Show("VPN type is updated to L2TP.");
                 }
                 if (selectedvpntype == "PPTP")
                 {
-                    bool result = SwitchtoPPTP(myVPNEntry);
-                    if (result)
+                    if (SwitchtoPPTP(myVPNEntry))
                         MessageBox.Show("VPN type is updated to PPTP.");
                 }
 
